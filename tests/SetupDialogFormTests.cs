@@ -24,11 +24,8 @@ namespace ASCOM.VALMEREL
                 Assert.Equal(version, Camera.ASCOMDriverVersion);
                 Assert.Equal("Ver" + version + " FW:2.5", form.label1.Text);
                 Assert.NotNull(form.BackgroundImage);
-                foreach (string name in new[] { "picASCOM", "pictureBox1" })
-                {
-                    var picture = (PictureBox)form.Controls[name];
-                    Assert.NotNull(picture.Image ?? picture.BackgroundImage);
-                }
+                Assert.NotNull(((PictureBox)form.Controls["picASCOM"]).Image);
+                Assert.NotNull(((PictureBox)form.Controls["pictureBox1"]).BackgroundImage);
             }
         }
 
