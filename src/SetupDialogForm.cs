@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
